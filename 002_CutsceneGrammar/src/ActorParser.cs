@@ -16,7 +16,7 @@ public class ActorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_actor; }
+		public override int RuleIndex { get { return RULE_actor; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			IActorListener typedListener = listener as IActorListener;
 			if (typedListener != null) typedListener.EnterActor(this);
@@ -41,7 +41,7 @@ public class ActorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_properties; }
+		public override int RuleIndex { get { return RULE_properties; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			IActorListener typedListener = listener as IActorListener;
 			if (typedListener != null) typedListener.EnterProperties(this);
@@ -58,7 +58,7 @@ public class ActorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_propertyColorR; }
+		public override int RuleIndex { get { return RULE_propertyColorR; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			IActorListener typedListener = listener as IActorListener;
 			if (typedListener != null) typedListener.EnterPropertyColorR(this);
@@ -75,7 +75,7 @@ public class ActorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_propertyColorG; }
+		public override int RuleIndex { get { return RULE_propertyColorG; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			IActorListener typedListener = listener as IActorListener;
 			if (typedListener != null) typedListener.EnterPropertyColorG(this);
@@ -92,7 +92,7 @@ public class ActorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_propertyColorB; }
+		public override int RuleIndex { get { return RULE_propertyColorB; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			IActorListener typedListener = listener as IActorListener;
 			if (typedListener != null) typedListener.EnterPropertyColorB(this);
@@ -114,7 +114,7 @@ public class ActorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_animations; }
+		public override int RuleIndex { get { return RULE_animations; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			IActorListener typedListener = listener as IActorListener;
 			if (typedListener != null) typedListener.EnterAnimations(this);
@@ -137,7 +137,7 @@ public class ActorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_animation; }
+		public override int RuleIndex { get { return RULE_animation; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			IActorListener typedListener = listener as IActorListener;
 			if (typedListener != null) typedListener.EnterAnimation(this);
@@ -156,7 +156,7 @@ public class ActorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_flippedAnimation; }
+		public override int RuleIndex { get { return RULE_flippedAnimation; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			IActorListener typedListener = listener as IActorListener;
 			if (typedListener != null) typedListener.EnterFlippedAnimation(this);
@@ -178,7 +178,7 @@ public class ActorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_animationFrames; }
+		public override int RuleIndex { get { return RULE_animationFrames; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			IActorListener typedListener = listener as IActorListener;
 			if (typedListener != null) typedListener.EnterAnimationFrames(this);
@@ -197,7 +197,7 @@ public class ActorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_frames; }
+		public override int RuleIndex { get { return RULE_frames; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			IActorListener typedListener = listener as IActorListener;
 			if (typedListener != null) typedListener.EnterFrames(this);
@@ -214,7 +214,7 @@ public class ActorParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_frame; }
+		public override int RuleIndex { get { return RULE_frame; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			IActorListener typedListener = listener as IActorListener;
 			if (typedListener != null) typedListener.EnterFrame(this);

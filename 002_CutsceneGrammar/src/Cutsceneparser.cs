@@ -46,7 +46,7 @@ public class CutsceneParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_cutscene; }
+		public override int RuleIndex { get { return RULE_cutscene; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			ICutsceneListener typedListener = listener as ICutsceneListener;
 			if (typedListener != null) typedListener.EnterCutscene(this);
@@ -100,7 +100,7 @@ public class CutsceneParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_cutsceneBody; }
+		public override int RuleIndex { get { return RULE_cutsceneBody; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			ICutsceneListener typedListener = listener as ICutsceneListener;
 			if (typedListener != null) typedListener.EnterCutsceneBody(this);
@@ -157,7 +157,7 @@ public class CutsceneParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_routine; }
+		public override int RuleIndex { get { return RULE_routine; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			ICutsceneListener typedListener = listener as ICutsceneListener;
 			if (typedListener != null) typedListener.EnterRoutine(this);
@@ -215,7 +215,7 @@ public class CutsceneParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_routineBody; }
+		public override int RuleIndex { get { return RULE_routineBody; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			ICutsceneListener typedListener = listener as ICutsceneListener;
 			if (typedListener != null) typedListener.EnterRoutineBody(this);
@@ -276,7 +276,7 @@ public class CutsceneParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_terminatedStatement; }
+		public override int RuleIndex { get { return RULE_terminatedStatement; } }
 		public override void EnterRule(IParseTreeListener listener) {
 			ICutsceneListener typedListener = listener as ICutsceneListener;
 			if (typedListener != null) typedListener.EnterTerminatedStatement(this);
@@ -316,7 +316,7 @@ public class CutsceneParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int GetRuleIndex() { return RULE_statement; }
+		public override int RuleIndex { get { return RULE_statement; } }
 	 
 		public StatementContext() { }
 		public virtual void CopyFrom(StatementContext context) {

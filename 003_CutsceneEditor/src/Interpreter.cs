@@ -16,14 +16,14 @@ namespace CutsceneEditor {
 			OpCode op = (OpCode)ctx.Executable[NP++];
 
 			switch (op) {
-				case OpCode.Nop: {
+				case OpCode.RETURN: {
 					framePC = NP;
 				} break;
-				case OpCode.Yield: {
+				case OpCode.YIELD: {
 					ctx.SetStatus(Routine.StatusFlags.Yield);
 					framePC = NP;
 				} break;
-				case OpCode.Goto: {
+				case OpCode.SETPC: {
 					framePC = FetchAddress(ctx, ref NP);
 				} break;
 				case OpCode.StartRoutine: {
@@ -56,13 +56,13 @@ namespace CutsceneEditor {
 					StartAnimActor(ctx, ref NP);
 					framePC = NP;
 				} break;
-				case OpCode.ActorText: {
+				case OpCode.ShowActorText: {
 					bool endOfText = ShowText(ctx, ref NP, actorText: true);
 					if (endOfText) {
 						framePC = NP;
 					}
 				} break;
-				case OpCode.SceneText: {
+				case OpCode.ShowText: {
 					bool endOfText = ShowText(ctx, ref NP, actorText: false);
 					if (endOfText) {
 						framePC = NP;
@@ -74,8 +74,8 @@ namespace CutsceneEditor {
 			}
 			ctx[Routine.Registers.PC] = framePC;
 
-			// Nop reports false so the caller can tell that no real work was done.
-			bool executed = op != OpCode.Nop;
+			// RETURN reports false so the caller can tell that no real work was done.
+			bool executed = op != OpCode.RETURN;
 			return executed;
 		}
 

@@ -232,32 +232,32 @@ namespace CutsceneEditor
                 ExecutableWriter exe3 = new ExecutableWriter("Bluebot");
 
                 exe2.AddLiteral(1);
-                exe2.AddOpCode(OpCode.Step);
+                exe2.AddOpCode(OpCode.WalkActor);
                 exe2.AddLiteral(3);
                 exe2.AddLiteral(3);
                 exe2.AddLiteral(0);
-                exe2.AddOpCode(OpCode.Loop);
+                exe2.AddOpCode(OpCode.Wait);
                 exe2.AddDuration(1, 0);
-                exe2.AddOpCode(OpCode.Turn);
+                exe2.AddOpCode(OpCode.StartAnimActor);
                 exe2.AddLiteral(3);
                 exe2.AddLiteral(5);
-                exe2.AddOpCode(OpCode.Loop);
+                exe2.AddOpCode(OpCode.Wait);
                 exe2.AddDuration(1, 0);
-                exe2.AddOpCode(OpCode.Step);
+                exe2.AddOpCode(OpCode.WalkActor);
                 exe2.AddLiteral(3);
                 exe2.AddLiteral(7);
                 exe2.AddLiteral(0);
-                exe2.AddOpCode(OpCode.Return);
+                exe2.AddOpCode(OpCode.RETURN);
 
                 exe3.AddLiteral(2);
-                exe3.AddOpCode(OpCode.Step);
+                exe3.AddOpCode(OpCode.WalkActor);
                 exe3.AddLiteral(4);
                 exe3.AddLiteral(8);
                 exe3.AddLiteral(0);
-                exe3.AddOpCode(OpCode.Return);
+                exe3.AddOpCode(OpCode.RETURN);
 
                 exe.AddLiteral(0);
-                exe.AddOpCode(OpCode.Text);
+                exe.AddOpCode(OpCode.SETPC);
 
                 // Size of all three writers before the sub-routines are appended, plus two, gives
                 // the address after the embedded code.
@@ -272,35 +272,35 @@ namespace CutsceneEditor
                 UInt16 offset2 = exe.DataLength;
                 exe.AddExecutable(exe3);
 
-                exe.AddOpCode(OpCode.Actor);
+                exe.AddOpCode(OpCode.CreateActor);
                 exe.AddLiteral(3);
                 exe.AddLiteral(3);
 
-                exe.AddOpCode(OpCode.Move);
+                exe.AddOpCode(OpCode.MoveActor);
                 exe.AddLiteral(3);
                 exe.AddLiteral(0);
                 exe.AddLiteral(0);
 
-                exe.AddOpCode(OpCode.Branch);
+                exe.AddOpCode(OpCode.StartRoutine);
                 exe.AddAddress(offset1);
 
-                exe.AddOpCode(OpCode.Actor);
+                exe.AddOpCode(OpCode.CreateActor);
                 exe.AddLiteral(4);
                 exe.AddLiteral(4);
 
-                exe.AddOpCode(OpCode.Move);
+                exe.AddOpCode(OpCode.MoveActor);
                 exe.AddLiteral(4);
                 exe.AddLiteral(15);
                 exe.AddLiteral(0);
 
-                exe.AddOpCode(OpCode.Branch);
+                exe.AddOpCode(OpCode.StartRoutine);
                 exe.AddAddress(offset2);
 
-                exe.AddOpCode(OpCode.Set);
+                exe.AddOpCode(OpCode.ShowText);
                 exe.AddLiteral(6);
                 exe.AddDuration(2, 0);
 
-                exe.AddOpCode(OpCode.Return);
+                exe.AddOpCode(OpCode.RETURN);
 
                 Executable executable = exe.CreateExecutable();
                 Script script = new Script(scene, executable);
@@ -317,37 +317,37 @@ namespace CutsceneEditor
                 // Literal 0 is the name index of this main routine, "main".
                 exe.AddLiteral(0);
 
-                exe.AddOpCode(OpCode.Actor);
+                exe.AddOpCode(OpCode.CreateActor);
                 exe.AddLiteral(1);
                 exe.AddLiteral(1);
 
-                exe.AddOpCode(OpCode.Move);
+                exe.AddOpCode(OpCode.MoveActor);
                 exe.AddLiteral(1);
                 exe.AddLiteral(0);
                 exe.AddLiteral(0);
 
-                exe.AddOpCode(OpCode.Actor);
+                exe.AddOpCode(OpCode.CreateActor);
                 exe.AddLiteral(2);
                 exe.AddLiteral(2);
 
-                exe.AddOpCode(OpCode.Move);
+                exe.AddOpCode(OpCode.MoveActor);
                 exe.AddLiteral(2);
                 exe.AddLiteral(15);
                 exe.AddLiteral(0);
 
-                exe.AddOpCode(OpCode.Run);
+                exe.AddOpCode(OpCode.YIELD);
 
-                exe.AddOpCode(OpCode.Step);
+                exe.AddOpCode(OpCode.WalkActor);
                 exe.AddLiteral(1);
                 exe.AddLiteral(7);
                 exe.AddLiteral(0);
 
-                exe.AddOpCode(OpCode.Step);
+                exe.AddOpCode(OpCode.WalkActor);
                 exe.AddLiteral(2);
                 exe.AddLiteral(8);
                 exe.AddLiteral(0);
 
-                exe.AddOpCode(OpCode.Return);
+                exe.AddOpCode(OpCode.RETURN);
 
                 Executable executable = exe.CreateExecutable();
                 Script script = new Script(scene, executable);
