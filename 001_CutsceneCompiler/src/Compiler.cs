@@ -399,7 +399,7 @@ namespace CutsceneCompiler
 			{
 				if(mCreatedActors.Contains(actorId))
 				{
-					mResult.AddError("Sematic", "Actor \"" + actorId + "\" was created multiple times.");
+					mResult.AddError("Semantic", "Actor \"" + actorId + "\" was created multiple times.");
 				}
 				else
 				{

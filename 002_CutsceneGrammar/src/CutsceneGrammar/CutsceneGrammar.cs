@@ -21,7 +21,7 @@ namespace CutsceneGrammar
         public static void ParseActor(string actor, IActorListener listener)
         {
             AntlrInputStream stream = new AntlrInputStream(actor);
-            CutsceneLexer lexer = new CutsceneLexer(stream);
+            ActorLexer lexer = new ActorLexer(stream);
             CommonTokenStream tokenStream = new CommonTokenStream(lexer);
             ActorParser parser = new ActorParser(tokenStream);
 
