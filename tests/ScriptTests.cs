@@ -1,0 +1,132 @@
+using System.IO;
+using System.Linq;
+using CutsceneCompiler;
+using CutsceneEditor;
+using Xunit;
+
+namespace CutsceneTests
+{
+	public class ScriptTests
+	{
+		static readonly string gEditorDirectory = System.AppDomain.CurrentDomain.BaseDirectory;
+
+		Scene mScene = new Scene();
+
+		public ScriptTests()
+		{
+			ActorDefinition.Init(Path.Combine(gEditorDirectory, "Actors"));
+		}
+
+		Script Start(string cutscene)
+		{
+			Compiler.Result result = new Compiler().Compile(cutscene);
+			Assert.Empty(result.Errors);
+			Script script = Script.CreateScript(mScene, result.Executable);
+			script.Start(true);
+			return script;
+		}
+
+		// Ticks the script and then its actors, as the editor's clock and Render do.
+		void Run(Script script, int ticks)
+		{
+			for (int i = 0; i < ticks && !script.IsDone; i++)
+			{
+				script.Tick();
+				foreach (Actor actor in mScene.Actors)
+				{
+					actor.OnTick();
+				}
+			}
+		}
+
+		void AssertOnCell(string name, int x, int y)
+		{
+			Actor actor = mScene.GetActor(name);
+			Assert.Equal(new[] { x, y, 0, 0 }, new[] { actor.X, actor.Y, actor.U, actor.V });
+		}
+
+		[Fact]
+		public void TheSyntaxPresetPlaysToItsEnd()
+		{
+			Script script = Start(File.ReadAllText(Path.Combine(gEditorDirectory, "Presets", "Syntax.ctsc")));
+
+			Run(script, 10000);
+
+			Assert.True(script.IsDone);
+			AssertOnCell("red", 5, 1);
+			AssertOnCell("blue", 9, 0);
+			Assert.Empty(mScene.Texts);
+		}
+
+		[Fact]
+		public void TheRobotMeetingTestScriptPlaysToItsEnd()
+		{
+			Script script = Script.CreateTestScript(mScene, 1);
+			script.Start(true);
+
+			Run(script, 10000);
+
+			Assert.True(script.IsDone);
+			AssertOnCell("Redbot", 7, 0);
+			AssertOnCell("Bluebot", 8, 0);
+			Assert.Empty(mScene.Texts);
+		}
+
+		[Fact]
+		public void AWaitEndsAfterItsDurationInTicks()
+		{
+			// The first tick starts the wait; each later one counts 1000 / ClockSpeed = 10 ms.
+			Script script = Start("routine main { Wait 100; }");
+
+			Run(script, 10);
+			Assert.False(script.IsDone);
+			Run(script, 1);
+			Assert.True(script.IsDone);
+			Assert.Equal(110u, script.RunTimeMs);
+		}
+
+		[Fact]
+		public void ATextShowsWhileItsDurationRunsAndIsRemovedAfter()
+		{
+			Script script = Start("routine main { CreateActor red \"Redbot\"; ShowActorText red \"Hi\" 50; }");
+
+			Run(script, 5);
+			Text text = Assert.Single(mScene.Texts);
+			Assert.Equal("red: Hi", text.ToString());
+
+			Run(script, 1);
+			Assert.Empty(mScene.Texts);
+			Assert.True(script.IsDone);
+		}
+
+		[Fact]
+		public void StartRoutineRunsTheStartedRoutineAlongside()
+		{
+			Script script = Start("routine main { StartRoutine other; Wait 100; } routine other { ShowText \"x\" 50; }");
+
+			Run(script, 2);
+			Assert.Equal(new[] { "main", "other" }, script.Routines.Select(r => r.Name));
+			Assert.Equal("x", Assert.Single(mScene.Texts).Value);
+
+			Run(script, 6);
+			Assert.Equal(new[] { "main" }, script.Routines.Select(r => r.Name));
+			Assert.Empty(mScene.Texts);
+		}
+
+		[Fact]
+		public void AWalkEndsOnStandFront()
+		{
+			Script script = Start("routine main { CreateActor red \"Redbot\" 2 0; StartAnimActor red stand_back; WalkActor red 1; }");
+
+			Run(script, 1);
+			Actor red = mScene.GetActor("red");
+			Assert.Equal("walk_left", red.CurrentAnimation.Name);
+			Assert.True(red.CurrentAnimation.IsFlipped);
+
+			Run(script, 100);
+			Assert.True(script.IsDone);
+			AssertOnCell("red", 1, 0);
+			Assert.Equal("stand_front", red.CurrentAnimation.Name);
+		}
+	}
+}
