@@ -25,9 +25,9 @@ namespace CutsceneEditor
         };
 
         /// <summary>
-        /// Every frame is assumed to use the same encoder layout as the first: a 13-byte header, a
-        /// 768-byte color table, then extension and image data at fixed offsets. An empty list
-        /// throws on aFrames[0].
+        /// Each frame's layout is read from its own data: GDI+ on Windows writes a 768-byte
+        /// global color table and a graphics control extension, libgdiplus a smaller table and a
+        /// descriptor that carries a local copy of it. An empty list throws on aFrames[0].
         /// </summary>
         public static bool SaveFromFrames(string filename,
             System.Collections.Generic.List<System.Drawing. Bitmap> aFrames, int framesPerSecond)
@@ -37,11 +37,14 @@ namespace CutsceneEditor
             aFrames[0].Save(gifPart, ImageFormat.Gif);
             byte[] gifData = gifPart.ToArray(); 
 
-            // Store logical screen descriptor extracted from the original file 
-            gifData[10] &= 0x78; // remove global color table flag and size 
+            // Store logical screen descriptor extracted from the original file, as version 89a
+            // for the extensions
+            gifWriter.Write(System.Text.Encoding.ASCII.GetBytes("GIF89a"));
+            gifWriter.Write(gifData, 6, 4);
             // The first frame's header is reused for the whole file, so all frames should share
             // its size.
-            gifWriter.Write(gifData, 0, 13); // Write the gif data 
+            gifWriter.Write((byte)(gifData[10] & 0x78)); // remove global color table flag and size 
+            gifWriter.Write(gifData, 11, 2);
             gifWriter.Write(kGifAnimation); // write the NETSCAPE strings 
 
             //loop through the frames 
@@ -63,22 +66,40 @@ namespace CutsceneEditor
         }
 
         /// <summary>
-        /// Copies one frame: control block and descriptor, then the frame's own palette as a local
-        /// color table, then image data without the trailing byte.
+        /// Copies one frame: a graphics control extension with the delay, the descriptor with the
+        /// frame's own palette as a local color table where it has none, then image data without
+        /// the trailing byte.
         /// </summary>
         private static void WriteFrameHeader(int framesPerSecond, BinaryWriter gifWriter, byte[] aGifData)
         {
-            // set gif delay
-            aGifData[785] = (byte)framesPerSecond;
-            // The delay is a little-endian 16-bit value; its high byte is zeroed, so only values
-            // up to 255 fit.
-            aGifData[786] = 0; 
-            // Flags the shared 768-byte palette as a local table of 2^(7+1) = 256 entries.
-            aGifData[798] |= 0x87; // Packed byte: local color table flag, 3 bits color table size 
+            // The color table after the 13-byte header has 2^(n+1) entries of 3 bytes, n being
+            // the low three bits of byte 10.
+            int colorTableLength = 3 * (2 << (aGifData[10] & 0x07));
+            int offset = 13 + colorTableLength;
+            // Skip extension blocks up to the image descriptor: introducer and label, then
+            // sub-blocks up to an empty one.
+            while (aGifData[offset] == 0x21)
+            {
+                offset += 2;
+                while (aGifData[offset] != 0)
+                {
+                    offset += aGifData[offset] + 1;
+                }
+                offset++;
+            }
 
-            gifWriter.Write(aGifData, 781, 18); // Write graphics control extension and image descriptor 
-            gifWriter.Write(aGifData, 13, 768);  // write frame header non changing color table 
-            gifWriter.Write(aGifData, 799, aGifData.Length - 800); // write frame data 
+            // set gif delay; the delay is a little-endian 16-bit value whose high byte is zero,
+            // so only values up to 255 fit.
+            gifWriter.Write(new byte[] { 0x21, 0xF9, 0x04, 0x00, (byte)framesPerSecond, 0x00, 0x00, 0x00 });
+            if ((aGifData[offset + 9] & 0x80) == 0)
+            {
+                // Packed byte: local color table flag, 3 bits color table size 
+                aGifData[offset + 9] |= (byte)(0x80 | (aGifData[10] & 0x07));
+                gifWriter.Write(aGifData, offset, 10); // write image descriptor 
+                gifWriter.Write(aGifData, 13, colorTableLength);  // write frame header color table 
+                offset += 10;
+            }
+            gifWriter.Write(aGifData, offset, aGifData.Length - offset - 1); // write frame data 
         }
     }
 }

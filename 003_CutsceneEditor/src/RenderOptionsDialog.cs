@@ -42,12 +42,12 @@ namespace CutsceneEditor
         }
 
         /// <summary>
-        /// Raising or lowering the height always resets width to height × 8, e.g. 128 gives 1024;
-        /// this can exceed the width control's 2048 maximum and throw.
+        /// Raising or lowering the height always resets width to height × 8, e.g. 128 gives 1024,
+        /// clamped to the width control's 2048 maximum, e.g. 300 gives 2048.
         /// </summary>
         private void mNbHeight_ValueChanged(object sender, EventArgs e)
         {
-            this.mNbWidth.Value = this.mNbHeight.Value * 8;
+            this.mNbWidth.Value = Math.Min(this.mNbHeight.Value * 8, this.mNbWidth.Maximum);
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace CutsceneEditor
             set 
             { 
                 mNbHeight.Value = (Decimal)value;
-                mNbWidth.Value = mNbHeight.Value * 8;
+                mNbWidth.Value = Math.Min(mNbHeight.Value * 8, mNbWidth.Maximum);
             }
         }
 
