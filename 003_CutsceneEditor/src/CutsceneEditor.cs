@@ -461,7 +461,7 @@ namespace CutsceneEditor {
 							Bitmap scaled = new Bitmap(outputWidth, outputHeight, PixelFormat.Format24bppRgb);
 							graph = Graphics.FromImage(scaled);
 							int hOff = (outputWidth - renderWidth) / 2;
-							graph.DrawImageUnscaled(frame, hOff, 0, outputWidth, outputHeight);
+							graph.DrawImageUnscaled(frame, hOff, 0);
 							frame.Dispose();
 							frame = scaled;
 						}
