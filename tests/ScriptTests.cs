@@ -39,6 +39,13 @@ namespace CutsceneTests
 			}
 		}
 
+		void PlayToEnd(Script script)
+		{
+			Run(script, 10000);
+			Assert.True(script.IsDone);
+			Assert.Empty(mScene.Texts);
+		}
+
 		void AssertOnCell(string name, int x, int y)
 		{
 			Actor actor = mScene.GetActor(name);
@@ -48,14 +55,10 @@ namespace CutsceneTests
 		[Fact]
 		public void TheSyntaxPresetPlaysToItsEnd()
 		{
-			Script script = Start(File.ReadAllText(Path.Combine(gEditorDirectory, "Presets", "Syntax.ctsc")));
+			PlayToEnd(Start(File.ReadAllText(Path.Combine(gEditorDirectory, "Presets", "Syntax.ctsc"))));
 
-			Run(script, 10000);
-
-			Assert.True(script.IsDone);
 			AssertOnCell("red", 5, 1);
 			AssertOnCell("blue", 9, 0);
-			Assert.Empty(mScene.Texts);
 		}
 
 		[Fact]
@@ -63,13 +66,10 @@ namespace CutsceneTests
 		{
 			Script script = Script.CreateTestScript(mScene, 1);
 			script.Start(true);
+			PlayToEnd(script);
 
-			Run(script, 10000);
-
-			Assert.True(script.IsDone);
 			AssertOnCell("Redbot", 7, 0);
 			AssertOnCell("Bluebot", 8, 0);
-			Assert.Empty(mScene.Texts);
 		}
 
 		[Fact]
