@@ -29,5 +29,17 @@ namespace CutsceneTests
 				Assert.Equal(new Size(64, 8), gif.Size);
 			}
 		}
+
+		[Fact]
+		public void RenderOptionsKeepTheWidthWithinItsMaximum()
+		{
+			using (RenderOptionsDialog dialog = new RenderOptionsDialog())
+			{
+				dialog.ImageHeight = 128;
+				Assert.Equal(1024, dialog.ImageWidth);
+				dialog.ImageHeight = 300;
+				Assert.Equal(2048, dialog.ImageWidth);
+			}
+		}
 	}
 }
