@@ -1,5 +1,9 @@
+using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using CutsceneCompiler;
 using CutsceneEditor;
 using Xunit;
@@ -9,6 +13,7 @@ namespace CutsceneTests
 	public class ScriptTests
 	{
 		static readonly string gEditorDirectory = System.AppDomain.CurrentDomain.BaseDirectory;
+		const BindingFlags kPrivate = BindingFlags.NonPublic | BindingFlags.Instance;
 
 		Scene mScene = new Scene();
 
@@ -127,6 +132,75 @@ namespace CutsceneTests
 			Assert.True(script.IsDone);
 			AssertOnCell("red", 1, 0);
 			Assert.Equal("stand_front", red.CurrentAnimation.Name);
+		}
+
+		[Fact]
+		public void TheClockStopsWhenTheRoutinesRunOut()
+		{
+			Script script = Script.CreateScript(mScene, new Compiler().Compile("routine main { Wait 20; }").Executable);
+			script.Start(false);
+			for (int i = 0; i < 200 && !script.IsDone; i++)
+			{
+				Thread.Sleep(10);
+			}
+			Thread.Sleep(50);
+
+			Assert.True(script.IsDone);
+			Assert.False(((System.Timers.Timer)typeof(Script).GetField("mClock", kPrivate).GetValue(script)).Enabled);
+		}
+
+		static double MeanX(Bitmap view, int height, Func<Color, bool> isInk)
+		{
+			var xs = Enumerable.Range(0, view.Width).SelectMany(x => Enumerable.Range(0, height)
+				.Where(y => isInk(view.GetPixel(x, y))).Select(y => (double)x)).ToList();
+			Assert.NotEmpty(xs);
+			return xs.Average();
+		}
+
+		[Fact]
+		public void SpeechIsDrawnOverItsSpeakerAndSceneTextAtTheViewCentre()
+		{
+			Run(Start("routine main { CreateActor red \"Redbot\" 2 0; StartRoutine scene; ShowActorText red \"Hi\" 1000; }" +
+				" routine scene { ShowText \"Scene\" 1000; }"), 3);
+			Assert.Equal(2, mScene.Texts.Count());
+
+			using (var editor = new CutsceneEditor.CutsceneEditor())
+			using (Bitmap view = new Bitmap(1040, 200))
+			using (Graphics graph = Graphics.FromImage(view))
+			{
+				typeof(CutsceneEditor.CutsceneEditor).GetField("mScene", kPrivate).SetValue(editor, mScene);
+				graph.Clear(Color.White);
+				// A 640x80 view 200 px from the left: cell 2 spans 280 to 320, the centre is 520.
+				typeof(CutsceneEditor.CutsceneEditor).GetMethod("DrawScene", kPrivate)
+					.Invoke(editor, new object[] { graph, new Rectangle(200, 100, 640, 80), 40 });
+
+				// Above the actors' row only the two texts are drawn.
+				Assert.InRange(MeanX(view, 140, c => c.R > 150 && c.G < 100), 290, 310);
+				Assert.InRange(MeanX(view, 140, c => c.R < 80 && c.G < 80 && c.B < 80), 505, 535);
+			}
+		}
+
+		[Fact]
+		public void AFrameThatIsNotAnImageIsNotLoaded()
+		{
+			ImageSequence images = new ImageSequence();
+
+			Assert.False(images.AddImageFromFile(Path.Combine(gEditorDirectory, "Actors", "Redbot.actr")));
+			Assert.Equal(0, images.NumImages);
+		}
+
+		[Fact]
+		public void AnAnimationMovesOnAfterFrameDurationTicks()
+		{
+			ImageSequence images = new ImageSequence();
+			string png = Directory.GetFiles(Path.Combine(gEditorDirectory, "Actors"), "*.png")[0];
+			images.AddImageFromFile(png);
+			images.AddImageFromFile(png);
+			Animation animation = new Animation("walk", images);
+
+			animation.Start();
+			animation.OnTick();
+			Assert.Same(images[1], animation.CurrentFrame);
 		}
 	}
 }

@@ -34,34 +34,41 @@ namespace CutsceneEditor
         {
             MemoryStream gifPart = new MemoryStream(); 
             BinaryWriter gifWriter = new BinaryWriter( new FileStream(filename, FileMode.Create)); 
-            aFrames[0].Save(gifPart, ImageFormat.Gif);
-            byte[] gifData = gifPart.ToArray(); 
+            // Closed in finally, so a frame that fails to save does not leave the file open.
+            try
+            {
+                aFrames[0].Save(gifPart, ImageFormat.Gif);
+                byte[] gifData = gifPart.ToArray(); 
 
-            // Store logical screen descriptor extracted from the original file, as version 89a
-            // for the extensions
-            gifWriter.Write(System.Text.Encoding.ASCII.GetBytes("GIF89a"));
-            gifWriter.Write(gifData, 6, 4);
-            // The first frame's header is reused for the whole file, so all frames should share
-            // its size.
-            gifWriter.Write((byte)(gifData[10] & 0x78)); // remove global color table flag and size 
-            gifWriter.Write(gifData, 11, 2);
-            gifWriter.Write(kGifAnimation); // write the NETSCAPE strings 
+                // Store logical screen descriptor extracted from the original file, as version 89a
+                // for the extensions
+                gifWriter.Write(System.Text.Encoding.ASCII.GetBytes("GIF89a"));
+                gifWriter.Write(gifData, 6, 4);
+                // The first frame's header is reused for the whole file, so all frames should share
+                // its size.
+                gifWriter.Write((byte)(gifData[10] & 0x78)); // remove global color table flag and size 
+                gifWriter.Write(gifData, 11, 2);
+                gifWriter.Write(kGifAnimation); // write the NETSCAPE strings 
 
-            //loop through the frames 
-            WriteFrameHeader(framesPerSecond, gifWriter, gifData);
-            for (int frame = 1; frame < aFrames.Count; frame++) 
-            { 
-                gifPart.SetLength(0); 
-                aFrames[frame].Save(gifPart, ImageFormat.Gif); 
-                gifData = gifPart.ToArray(); 
-                
+                //loop through the frames 
                 WriteFrameHeader(framesPerSecond, gifWriter, gifData);
-            } 
+                for (int frame = 1; frame < aFrames.Count; frame++) 
+                { 
+                    gifPart.SetLength(0); 
+                    aFrames[frame].Save(gifPart, ImageFormat.Gif); 
+                    gifData = gifPart.ToArray(); 
+                
+                    WriteFrameHeader(framesPerSecond, gifWriter, gifData);
+                } 
 
-            //Trailer
-            gifWriter.Write(gifData[gifData.Length-1]); 
-            gifWriter.Close(); 
-            gifPart.Dispose(); 
+                //Trailer
+                gifWriter.Write(gifData[gifData.Length-1]); 
+            }
+            finally
+            {
+                gifWriter.Close(); 
+                gifPart.Dispose(); 
+            }
             return true; 
         }
 

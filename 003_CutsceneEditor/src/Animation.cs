@@ -55,7 +55,7 @@ namespace CutsceneEditor
 
             // If the current frame has been shown as many ticks as it is supposed to be
             // displayed, move to the next frame, or wrap around if necessary.
-            if(mFrameTime > FrameDuration)
+            if(mFrameTime >= FrameDuration)
             {
                 // Wraps to the first frame. With zero images this is a modulo by zero and throws
                 // DivideByZeroException.

@@ -117,11 +117,11 @@ namespace CutsceneEditor {
 					int startY = rectView.Bottom - cellSize - textHeight;
 					foreach (Text text in mScene.Texts) {
 						SizeF sz = graph.MeasureString(text.Value, mTextFont);
-						int textMidX = rectView.Width / 2;
+						int textMidX = rectView.Left + rectView.Width / 2;
 						int textOffsetY = 0;
 						Brush textBrush = Brushes.Black;
 						if (text.Actor != null) {
-							textMidX = text.Actor.X * cellSize + text.Actor.U * numSubCells + cellSize / 2;
+							textMidX = rectView.Left + text.Actor.X * cellSize + text.Actor.U * numSubCells + cellSize / 2;
 							// Hash parity lifts some speakers by half a cell so that neighbouring
 							// lines overlap less. A negative hash gives -1, which is not 0, so
 							// those speakers are lifted too.
@@ -132,6 +132,9 @@ namespace CutsceneEditor {
 						// text has no actor.
 						int textX = textMidX - (int)(sz.Width * 0.5f);
 						graph.DrawString(text.Value, mTextFont, textBrush, textX, startY + textOffsetY);
+						if (text.Actor != null) {
+							textBrush.Dispose();
+						}
 						startY += (int)sz.Height;
 					}
 				}
@@ -164,7 +167,7 @@ namespace CutsceneEditor {
 
 			/* Draw scene. */
 			Region originalClip = graph.Clip;
-			graph.Clip = new Region(rectView);
+			graph.SetClip(rectView);
 			DrawScene(graph, rectView, cellSize);
 
 			uint numMs = mScript.RunTimeMs;
@@ -176,6 +179,7 @@ namespace CutsceneEditor {
 			// 125034 ms shows as 02:05:0034.
 			string str = numMinutes.ToString("00") + ":" + numSeconds.ToString("00") + ":" + numMs.ToString("0000");
 			graph.Clip = originalClip;
+			originalClip.Dispose();
 			graph.DrawString(str, Font, Brushes.Black, ClientSize.Width - 80, 10);
 		}
 
@@ -283,9 +287,9 @@ namespace CutsceneEditor {
 
 		private void mTxtBoxEditor_TextChanged(object sender, EventArgs e) {
 			string txt = GetPresetCode(GetCurrentPreset());
-			// Any edit that no longer matches the selected preset switches the selection to
-			// Custom. SetPreset returns early for Custom, so the edit is not overwritten.
-			if (txt != mTxtBoxEditor.Text) {
+			// Any edit that no longer matches the selected preset, line endings aside, switches the
+			// selection to Custom. SetPreset returns early for Custom, so the edit is not overwritten.
+			if (txt == null || txt.Replace("\r", "") != mTxtBoxEditor.Text.Replace("\r", "")) {
 				mMainMenuPresets.SelectedIndex = 0;
 			}
 
@@ -459,12 +463,14 @@ namespace CutsceneEditor {
 						// width. The canvas is cropped if it is narrower than the grid.
 						if (outputWidth != renderWidth) {
 							Bitmap scaled = new Bitmap(outputWidth, outputHeight, PixelFormat.Format24bppRgb);
+							graph.Dispose();
 							graph = Graphics.FromImage(scaled);
 							int hOff = (outputWidth - renderWidth) / 2;
 							graph.DrawImageUnscaled(frame, hOff, 0);
 							frame.Dispose();
 							frame = scaled;
 						}
+						graph.Dispose();
 						frames.Add(frame);
 					}
 					tick++;
@@ -472,6 +478,9 @@ namespace CutsceneEditor {
 
 				if (frames.Count > 0) {
 					isRendered = AnimatedGIF.SaveFromFrames(outputFilename, frames, frameInterval);
+				}
+				foreach (Bitmap frame in frames) {
+					frame.Dispose();
 				}
 			}
 

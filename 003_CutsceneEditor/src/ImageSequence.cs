@@ -55,7 +55,15 @@ namespace CutsceneEditor
             bool fileExists = false;
             if (System.IO.File.Exists(filename))
             {
-                Bitmap image = Image.FromFile(filename) as Bitmap;
+                Bitmap image = null;
+                try
+                {
+                    image = Image.FromFile(filename) as Bitmap;
+                }
+                catch (OutOfMemoryException)
+                {
+                    // GDI+ throws this for a file that is not an image it can read.
+                }
                 if (image != null)
                 {
                     mImages.Add(image);

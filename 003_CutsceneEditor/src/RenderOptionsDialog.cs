@@ -98,9 +98,9 @@ namespace CutsceneEditor
 
         private void mBtFilename_Click(object sender, EventArgs e)
         {
-            // Opens the save dialog in the folder of the current path and keeps that path if
-            // cancelled.
-            mSfdImage.InitialDirectory = Path.GetDirectoryName(Filename);
+            // Opens the save dialog in the folder of the current path, if there is one, and keeps
+            // that path if cancelled.
+            mSfdImage.InitialDirectory = string.IsNullOrEmpty(Filename) ? "" : Path.GetDirectoryName(Filename);
             mSfdImage.FileName = Filename;
             if (mSfdImage.ShowDialog() == DialogResult.OK)
             {

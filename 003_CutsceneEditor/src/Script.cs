@@ -22,7 +22,7 @@ namespace CutsceneEditor
 
         public Scene Scene { get; private set; }
         public Executable Executable { get; private set; }
-        public IEnumerable<Routine> Routines { get { return this.mRoutines; } }
+        public IEnumerable<Routine> Routines { get { lock (this.mRoutines) { return this.mRoutines.ToList(); } } }
         public UInt16 ClockSpeed { get; private set; }
         public bool IsRunning { get { return this.mState == ExecutionState.Running; } }
         public bool IsPaused { get { return this.mState == ExecutionState.Paused; } }
@@ -90,11 +90,15 @@ namespace CutsceneEditor
                 return;
             }
 
-            this.mClock.Stop();
-            this.mState = ExecutionState.Stopped;
-            // Routines are discarded, so a later Start always begins from the top.
-            this.mRunTimeMs = 0;
-            this.mRoutines.Clear();
+            // Locked so that a tick on the clock's thread is not halfway through the routines.
+            lock (this.mRoutines)
+            {
+                this.mClock.Stop();
+                this.mState = ExecutionState.Stopped;
+                // Routines are discarded, so a later Start always begins from the top.
+                this.mRunTimeMs = 0;
+                this.mRoutines.Clear();
+            }
         }
 
         public void Pause()
@@ -104,8 +108,11 @@ namespace CutsceneEditor
                 return;
             }
 
-            this.mClock.Stop();
-            this.mState = ExecutionState.Paused;
+            lock (this.mRoutines)
+            {
+                this.mClock.Stop();
+                this.mState = ExecutionState.Paused;
+            }
         }
 
         /// <summary>
@@ -128,10 +135,13 @@ namespace CutsceneEditor
 
         public Routine GetRoutine(String name)
         {
-            foreach (var routine in mRoutines)
+            lock (this.mRoutines)
             {
-                if (routine.Name == name) 
-                    return routine;
+                foreach (var routine in mRoutines)
+                {
+                    if (routine.Name == name) 
+                        return routine;
+                }
             }
             return null;
         }
@@ -154,23 +164,33 @@ namespace CutsceneEditor
             // Since pause ≤ 1000/ClockSpeed ≤ ClockSpeed for the default 100, this always resolves
             // to 1000/ClockSpeed, e.g. 10 ms.
             this.mClock.Interval = (1000.0 / Math.Max(pause, ClockSpeed));
-            this.mClock.Start();
+            // Restarted only while running, so Stop, Pause or the end of the routines leave it off.
+            lock (this.mRoutines)
+            {
+                if (this.IsRunning)
+                {
+                    this.mClock.Start();
+                }
+            }
         }
 
         public void Tick()
         {
-            if (mState == ExecutionState.Running)
+            lock (this.mRoutines)
             {
-                this.Execute();
-                if (mRoutines.Count <= 0)
+                if (mState == ExecutionState.Running)
                 {
-                    this.mState = ExecutionState.Stopped;
-                    this.mIsDone = true;
-                }
+                    this.Execute();
+                    if (mRoutines.Count <= 0)
+                    {
+                        this.mState = ExecutionState.Stopped;
+                        this.mIsDone = true;
+                    }
 
-                // Run time advances by one tick's nominal length, not wall-clock time, so manual
-                // and timed runs count alike.
-                this.mRunTimeMs += (uint)(1000 / ClockSpeed);
+                    // Run time advances by one tick's nominal length, not wall-clock time, so
+                    // manual and timed runs count alike.
+                    this.mRunTimeMs += (uint)(1000 / ClockSpeed);
+                }
             }
         }
 
