@@ -28,6 +28,7 @@ namespace CutsceneTests
 				Assert.Equal(3, gif.GetFrameCount(FrameDimension.Time));
 				Assert.Equal(new Size(64, 8), gif.Size);
 			}
+			Assert.False(AnimatedGIF.SaveFromFrames(Path.Combine(file, "in_a_file.gif"), frames, 10));
 		}
 
 		[Fact]

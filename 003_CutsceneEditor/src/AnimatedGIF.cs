@@ -27,13 +27,23 @@ namespace CutsceneEditor
         /// <summary>
         /// Each frame's layout is read from its own data: GDI+ on Windows writes a 768-byte
         /// global color table and a graphics control extension, libgdiplus a smaller table and a
-        /// descriptor that carries a local copy of it. An empty list throws on aFrames[0].
+        /// descriptor that carries a local copy of it. An empty list throws on aFrames[0]; a file
+        /// that cannot be created gives false.
         /// </summary>
         public static bool SaveFromFrames(string filename,
             System.Collections.Generic.List<System.Drawing. Bitmap> aFrames, int framesPerSecond)
         {
             MemoryStream gifPart = new MemoryStream(); 
-            BinaryWriter gifWriter = new BinaryWriter( new FileStream(filename, FileMode.Create)); 
+            BinaryWriter gifWriter;
+            try
+            {
+                gifWriter = new BinaryWriter( new FileStream(filename, FileMode.Create)); 
+            }
+            catch
+            {
+                // A file that cannot be created, e.g. an empty name or a missing folder.
+                return false;
+            }
             // Closed in finally, so a frame that fails to save does not leave the file open.
             try
             {
