@@ -31,6 +31,7 @@ namespace CutsceneTests
 			"}\n" +
 			"routine other {\n" +
 			"	Wait 10;\n" +
+			"	StartRoutine other;\n" +
 			"}\n";
 
 		static byte[] Bytes(Executable exe)
@@ -68,6 +69,11 @@ namespace CutsceneTests
 			Assert.Equal("CompilerTests", loaded.Name);
 			Assert.Equal(Strings(exe), Strings(loaded));
 			Assert.Equal(Bytes(exe), Bytes(loaded));
+
+			// A cut-off file loads as null and is let go.
+			File.WriteAllBytes(file, File.ReadAllBytes(file).Take(12).ToArray());
+			Assert.Null(Executable.LoadFromFile(file));
+			File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
 		}
 
 		[Theory]
@@ -77,6 +83,8 @@ namespace CutsceneTests
 		[InlineData("routine main { MoveActor red 1 1; }", "Link error: Actor \"red\" was used but never created.")]
 		[InlineData("routine main { CreateActor red \"Redbot\"; CreateActor red \"Redbot\"; }", "Semantic error: Actor \"red\" was created multiple times.")]
 		[InlineData("routine main { Wait 65 536; }", "Semantic error: Duration too long: 65s 536ms")]
+		[InlineData("routine main { CreateActor red \"Redbot\" 99999999999 0; }", "Semantic error: Numeric overflow: x = 2147483647")]
+		[InlineData("routine main { # }", "Syntax error: token recognition error at: '#' (line 1 column 15)")]
 		public void EachErrorRuleReportsItsMessage(string cutscene, string error)
 		{
 			Compiler.Result result = new Compiler().Compile(cutscene);

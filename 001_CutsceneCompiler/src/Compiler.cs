@@ -59,6 +59,7 @@ namespace CutsceneCompiler
 			CompileTask task = new CompileTask(result);
 
 			parser.AddErrorListener(task);
+			lexer.AddErrorListener(task);
 			IParseTree parseTree = parser.cutscene();
 
 			// The tree walk and link run only on a syntax-clean parse, so an ill-formed tree is
@@ -75,10 +76,10 @@ namespace CutsceneCompiler
 		private ParseTreeWalker mParsedCutsceneTreeWalker;
 
 		/// <summary>
-		/// Listens to the parse tree and to parser errors; each routine gets its own writer, while
+		/// Listens to the parse tree and to lexer and parser errors; each routine gets its own writer, while
 		/// all strings go into the main routine's table so their indexes stay valid after linking.
 		/// </summary>
-		internal class CompileTask : CutsceneBaseListener, IAntlrErrorListener<IToken>
+		internal class CompileTask : CutsceneBaseListener, IAntlrErrorListener<IToken>, IAntlrErrorListener<int>
 		{
 			internal CompileTask(Result result)
 			{
@@ -143,14 +144,14 @@ namespace CutsceneCompiler
 			public override void EnterStatement_Wait(CutsceneParser.Statement_WaitContext context)
 			{
 				string ms = context.children[1].ToString();
-				Handle_Wait(0, int.Parse(ms));
+				Handle_Wait(0, ParseLiteral(ms));
 			}
 
 			public override void EnterStatement_WaitSec(CutsceneParser.Statement_WaitSecContext context)
 			{
 				string sec = context.children[1].ToString();
 				string ms = context.children[2].ToString();
-				Handle_Wait(int.Parse(sec), int.Parse(ms));
+				Handle_Wait(ParseLiteral(sec), ParseLiteral(ms));
 			}
 
 			public override void EnterStatement_CreateActor(CutsceneParser.Statement_CreateActorContext context)
@@ -168,7 +169,7 @@ namespace CutsceneCompiler
 
 				string _x = context.children[3].ToString();
 				string _y = context.children[4].ToString();
-				Handle_MoveActor(actorId, int.Parse(_x), int.Parse(_y));
+				Handle_MoveActor(actorId, ParseLiteral(_x), ParseLiteral(_y));
 			}
 
 			public override void EnterStatement_MoveActor(CutsceneParser.Statement_MoveActorContext context)
@@ -176,7 +177,7 @@ namespace CutsceneCompiler
 				string actorId = context.children[1].ToString();
 				string _x = context.children[2].ToString();
 				string _y = context.children[3].ToString();
-				Handle_MoveActor(actorId, int.Parse(_x), int.Parse(_y));
+				Handle_MoveActor(actorId, ParseLiteral(_x), ParseLiteral(_y));
 			}
 
 			public override void EnterStatement_WalkActor(CutsceneParser.Statement_WalkActorContext context)
@@ -184,7 +185,7 @@ namespace CutsceneCompiler
 				string actorId = context.children[1].ToString();
 				string _x = context.children[2].ToString();
 				// A walk with only x encodes y as 0.
-				Handle_WalkActor(actorId, int.Parse(_x), 0);
+				Handle_WalkActor(actorId, ParseLiteral(_x), 0);
 			}
 
 			public override void EnterStatement_WalkActorXY(CutsceneParser.Statement_WalkActorXYContext context)
@@ -192,7 +193,7 @@ namespace CutsceneCompiler
 				string actorId = context.children[1].ToString();
 				string _x = context.children[2].ToString();
 				string _y = context.children[3].ToString();
-				Handle_WalkActor(actorId, int.Parse(_x), int.Parse(_y));
+				Handle_WalkActor(actorId, ParseLiteral(_x), ParseLiteral(_y));
 			}
 
 			public override void EnterStatement_StartAnimActor(CutsceneParser.Statement_StartAnimActorContext context)
@@ -215,7 +216,7 @@ namespace CutsceneCompiler
 				string actorId = context.children[1].ToString();
 				string text = context.children[2].ToString();
 				string ms = context.children[3].ToString();
-				Handle_ShowActorText(actorId, text, 0, int.Parse(ms));
+				Handle_ShowActorText(actorId, text, 0, ParseLiteral(ms));
 			}
 
 			public override void EnterStatement_ShowActorTextSec(CutsceneParser.Statement_ShowActorTextSecContext context)
@@ -224,14 +225,14 @@ namespace CutsceneCompiler
 				string text = context.children[2].ToString();
 				string sec = context.children[3].ToString();
 				string ms = context.children[4].ToString();
-				Handle_ShowActorText(actorId, text, int.Parse(sec), int.Parse(ms));
+				Handle_ShowActorText(actorId, text, ParseLiteral(sec), ParseLiteral(ms));
 			}
 
 			public override void EnterStatement_ShowText(CutsceneParser.Statement_ShowTextContext context)
 			{
 				string text = context.children[1].ToString();
 				string ms = context.children[2].ToString();
-				Handle_ShowText(text, 0, int.Parse(ms));
+				Handle_ShowText(text, 0, ParseLiteral(ms));
 			}
 
 			public override void EnterStatement_ShowTextSec(CutsceneParser.Statement_ShowTextSecContext context)
@@ -239,7 +240,7 @@ namespace CutsceneCompiler
 				string text = context.children[1].ToString();
 				string sec = context.children[2].ToString();
 				string ms = context.children[3].ToString();
-				Handle_ShowText(text, int.Parse(sec), int.Parse(ms));
+				Handle_ShowText(text, ParseLiteral(sec), ParseLiteral(ms));
 			}
 
 			public override void EnterStatement_Yield(CutsceneParser.Statement_YieldContext context)
@@ -304,7 +305,7 @@ namespace CutsceneCompiler
 
 							foreach(Routine t in mRoutines)
 							{
-								if(t != r && t.Name == j.mRoutineName)
+								if(t.Name == j.mRoutineName)
 								{
 									// Absolute patch position, e.g. base 20 plus jump offset 3
 									// patches bytes 23 and 24.
@@ -327,6 +328,12 @@ namespace CutsceneCompiler
 			}
 
 			public void	SyntaxError(IRecognizer recognizer, IToken offendingSymbol, int line, int charPositionInLine, string msg, RecognitionException e)
+			{
+				mResult.AddError("Syntax", msg + " (line " + line + " column " + charPositionInLine + ")");
+			}
+
+			// The lexer's errors, such as a character that starts no token.
+			public void	SyntaxError(IRecognizer recognizer, int offendingSymbol, int line, int charPositionInLine, string msg, RecognitionException e)
 			{
 				mResult.AddError("Syntax", msg + " (line " + line + " column " + charPositionInLine + ")");
 			}
@@ -413,6 +420,16 @@ namespace CutsceneCompiler
 				{
 					mUsedActors.Add(actorId);
 				}
+			}
+
+			/// <summary>
+			/// A literal past the int range gives int.MaxValue, which ValidateLiteral then clamps and
+			/// reports.
+			/// </summary>
+			private static int ParseLiteral(string literal)
+			{
+				int val;
+				return int.TryParse(literal, out val) ? val : int.MaxValue;
 			}
 
 			/// <summary>

@@ -46,20 +46,22 @@ namespace CutsceneCompiler
 
 			try
 			{
-				FileStream fileStream = File.Create(filename);
-				BinaryWriter writer = new BinaryWriter(fileStream);
-
-				writer.Write(FileMagic);
-				writer.Write((UInt32)mData.Length);
-				writer.Write(mData, 0, mData.Length);
-
-				writer.Write((UInt16)mStringTable.Length);
-				foreach(string s in mStringTable)
+				using(FileStream fileStream = File.Create(filename))
 				{
-					writer.Write(s);
-				}
+					BinaryWriter writer = new BinaryWriter(fileStream);
 
-				fileStream.Close();
+					writer.Write(FileMagic);
+					writer.Write((UInt32)mData.Length);
+					writer.Write(mData, 0, mData.Length);
+
+					writer.Write((UInt16)mStringTable.Length);
+					foreach(string s in mStringTable)
+					{
+						writer.Write(s);
+					}
+
+					fileStream.Close();
+				}
 				success = true;
 			}
 			catch
@@ -79,28 +81,30 @@ namespace CutsceneCompiler
 
 			try
 			{
-				FileStream fileStream = File.OpenRead(filename);
-				BinaryReader reader = new BinaryReader(fileStream);
-
-				uint fileMagic = reader.ReadUInt32();
-				if(fileMagic == FileMagic)
+				using(FileStream fileStream = File.OpenRead(filename))
 				{
-					int dataLength = (int)reader.ReadUInt32();
-					byte[] data = new byte[dataLength];
-					reader.Read(data, 0, dataLength);
+					BinaryReader reader = new BinaryReader(fileStream);
 
-					int stringTableCount = (int)reader.ReadUInt16();
-					string[] strings = new string[stringTableCount];
-					for(int i = 0; i < stringTableCount; i++)
+					uint fileMagic = reader.ReadUInt32();
+					if(fileMagic == FileMagic)
 					{
-						strings[i] = reader.ReadString();
+						int dataLength = (int)reader.ReadUInt32();
+						byte[] data = new byte[dataLength];
+						reader.Read(data, 0, dataLength);
+
+						int stringTableCount = (int)reader.ReadUInt16();
+						string[] strings = new string[stringTableCount];
+						for(int i = 0; i < stringTableCount; i++)
+						{
+							strings[i] = reader.ReadString();
+						}
+
+						string name = Path.GetFileNameWithoutExtension(filename);
+						executable = new Executable(name, strings, data);
 					}
 
-					string name = Path.GetFileNameWithoutExtension(filename);
-					executable = new Executable(name, strings, data);
+					fileStream.Close();
 				}
-
-				fileStream.Close();
 			}
 			catch
 			{
