@@ -59,8 +59,6 @@ namespace CutsceneCompiler
 					{
 						writer.Write(s);
 					}
-
-					fileStream.Close();
 				}
 				success = true;
 			}
@@ -102,8 +100,6 @@ namespace CutsceneCompiler
 						string name = Path.GetFileNameWithoutExtension(filename);
 						executable = new Executable(name, strings, data);
 					}
-
-					fileStream.Close();
 				}
 			}
 			catch
