@@ -90,9 +90,8 @@ namespace CutsceneCompiler
 
 				// The main routine is created up front so it is always mRoutines[0] and owns the
 				// shared string table, even before "routine main" is seen.
-				mCurrentRoutine = new Routine("main");
-				mRoutines.Add(mCurrentRoutine);
-				mCurrentRoutine	= null;
+				mRoutines.Add(new Routine("main"));
+				mCurrentRoutine = null;
 
 				mCreatedActors = new HashSet<string>();
 				mUsedActors = new HashSet<string>();

@@ -55,7 +55,7 @@ namespace CutsceneCompiler
 		{
 			bool success = true;
 
-			ushort numOpCodes = (ushort)(Enum.GetNames(typeof(OpCode)).Length);
+			ushort numOpCodes = (ushort)Enum.GetNames(typeof(OpCode)).Length;
 
 			bool done = false;
 			while(!done)
@@ -67,8 +67,8 @@ namespace CutsceneCompiler
 					// SETPC and values past the last opcode are rejected as undecodable.
 					if(opCodeValue < numOpCodes && opCodeValue != (byte)OpCode.SETPC)
 					{
-						// 0 is RETURN and ends the routine body.
-						if(opCodeValue == 0)
+						// RETURN ends the routine body.
+						if(opCodeValue == (byte)OpCode.RETURN)
 						{
 							done = true;
 							decodeSuccess = true;
@@ -101,14 +101,14 @@ namespace CutsceneCompiler
 			switch(opCode)
 			{
 			case OpCode.YIELD:
-				operation = ("Yield");
+				operation = "Yield";
 				break;
 			case OpCode.StartRoutine:
 				{
 					string routineId = DisassembleRoutineName(executable, ref offset);
 					if(!string.IsNullOrEmpty(routineId))
 					{
-						operation = (opCodeName + " " + routineId);
+						operation = opCodeName + " " + routineId;
 					}
 				}
 				break;
@@ -118,7 +118,7 @@ namespace CutsceneCompiler
 					string duration = DisassembleDuration(executable, ref offset);
 					if(!string.IsNullOrEmpty(duration))
 					{
-						operation = (opCodeName + " " + duration);
+						operation = opCodeName + " " + duration;
 					}
 				}
 				break;
@@ -130,7 +130,7 @@ namespace CutsceneCompiler
 
 					if(!string.IsNullOrEmpty(actorId) && !string.IsNullOrEmpty(actorType))
 					{
-						operation = (opCodeName + " " + actorId + " \"" + actorType + "\"");
+						operation = opCodeName + " " + actorId + " \"" + actorType + "\"";
 					}
 				}
 				break;
@@ -144,7 +144,7 @@ namespace CutsceneCompiler
 					ushort? y = DisassembleLiteral(executable, ref offset);
 					if(!string.IsNullOrEmpty(actorId) && x != null && y != null)
 					{
-						operation = (opCodeName + " " + actorId + " " + x + " " + y);
+						operation = opCodeName + " " + actorId + " " + x + " " + y;
 					}
 				}
 				break;
@@ -156,7 +156,7 @@ namespace CutsceneCompiler
 
 					if(!string.IsNullOrEmpty(actorId) && !string.IsNullOrEmpty(animId))
 					{
-						operation = (opCodeName + " " + actorId + " " + animId);
+						operation = opCodeName + " " + actorId + " " + animId;
 					}
 				}
 				break;
@@ -169,7 +169,7 @@ namespace CutsceneCompiler
 
 					if(!string.IsNullOrEmpty(actorId) && !string.IsNullOrEmpty(text) && !string.IsNullOrEmpty(duration))
 					{
-						operation = (opCodeName + " " + actorId + " \"" + text + "\" " + duration);
+						operation = opCodeName + " " + actorId + " \"" + text + "\" " + duration;
 					}
 				}
 				break;
@@ -181,7 +181,7 @@ namespace CutsceneCompiler
 
 					if(!string.IsNullOrEmpty(text) && !string.IsNullOrEmpty(duration))
 					{
-						operation = (opCodeName + " \"" + text + "\" " + duration);
+						operation = opCodeName + " \"" + text + "\" " + duration;
 					}
 				}
 				break;
@@ -225,7 +225,7 @@ namespace CutsceneCompiler
 			}
 
 			// The routine name index is read as one raw byte at the start of the target routine.
-			byte stringIdx = executable[addr++];
+			byte stringIdx = executable[addr];
 			if(stringIdx >= executable.StringTableSize)
 			{
 				return null;
@@ -248,11 +248,11 @@ namespace CutsceneCompiler
 					int seconds = frames.Value / 1000;
 					int milliseconds = frames.Value - (seconds * 1000);
 
-					duration = seconds + " " + milliseconds + "";
+					duration = seconds + " " + milliseconds;
 				}
 				else
 				{
-					duration = "" + frames + "";
+					duration = frames.ToString();
 				}
 			}
 

@@ -90,7 +90,7 @@ namespace CutsceneCompiler
 						byte[] data = new byte[dataLength];
 						reader.Read(data, 0, dataLength);
 
-						int stringTableCount = (int)reader.ReadUInt16();
+						int stringTableCount = reader.ReadUInt16();
 						string[] strings = new string[stringTableCount];
 						for(int i = 0; i < stringTableCount; i++)
 						{

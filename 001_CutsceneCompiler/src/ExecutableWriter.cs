@@ -6,10 +6,9 @@ using System.IO;
 namespace CutsceneCompiler
 {
 	/// <summary>
-	/// Values are written as single bytes, so the order is part of the file format; RETURN must
-	/// stay 0 as the disassembler ends a routine on 0.
+	/// Values are written as single bytes, so the order is part of the file format.
 	/// </summary>
-	public enum OpCode : int
+	public enum OpCode
 	{
 		RETURN,
 		YIELD,
@@ -25,7 +24,7 @@ namespace CutsceneCompiler
 		ShowActorText,
 
 		ShowText
-	};
+	}
 
 	public class ExecutableWriter
 	{
@@ -63,7 +62,7 @@ namespace CutsceneCompiler
 		public void AddAddress(ushort addr)
 		{
 			mData.WriteByte((byte)((addr >> 8) & 0xff));
-			mData.WriteByte((byte)((addr & 0xff)));
+			mData.WriteByte((byte)(addr & 0xff));
 		}
 
 		/// <summary>
@@ -75,7 +74,7 @@ namespace CutsceneCompiler
 			long lastPosition = mData.Position;
 			mData.Seek(offset, SeekOrigin.Begin);
 			mData.WriteByte((byte)((addr >> 8) & 0xff));
-			mData.WriteByte((byte)((addr & 0xff)));
+			mData.WriteByte((byte)(addr & 0xff));
 			mData.Seek(lastPosition, SeekOrigin.Begin);
 		}
 
@@ -93,7 +92,7 @@ namespace CutsceneCompiler
 			else
 			{
 				byte msb = (byte)((val >> 8) & 0xff);
-				byte lsb = (byte)((val & 0xff));
+				byte lsb = (byte)(val & 0xff);
 
 				if(val < 0x3fff)
 				{
