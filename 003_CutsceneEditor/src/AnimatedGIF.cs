@@ -31,7 +31,7 @@ namespace CutsceneEditor
         /// that cannot be created gives false.
         /// </summary>
         public static bool SaveFromFrames(string filename,
-            System.Collections.Generic.List<System.Drawing. Bitmap> aFrames, int framesPerSecond)
+            List<Bitmap> aFrames, int framesPerSecond)
         {
             MemoryStream gifPart = new MemoryStream(); 
             BinaryWriter gifWriter;

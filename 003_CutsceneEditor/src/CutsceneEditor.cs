@@ -27,7 +27,7 @@ namespace CutsceneEditor {
 			mIsCompiling = false;
 			mTextFont = new Font(Font.FontFamily, 18, FontStyle.Bold);
 
-			Assembly thisExe = System.Reflection.Assembly.GetExecutingAssembly();
+			Assembly thisExe = Assembly.GetExecutingAssembly();
 			mRootDirectory = new DirectoryInfo(Path.GetDirectoryName(thisExe.Location));
 
 			mControlMenuPause.Enabled = false;
@@ -40,7 +40,7 @@ namespace CutsceneEditor {
 			mMainMenuPresets.SelectedIndexChanged += new EventHandler(mMainMenuPresets_SelectedIndexChanged);
 
 			mCompiler = new Compiler();
-			ActorDefinition.Init(System.IO.Path.Combine(mRootDirectory.FullName, "Actors"));
+			ActorDefinition.Init(Path.Combine(mRootDirectory.FullName, "Actors"));
 
 			mScene = new Scene();
 			mScript = Script.CreateTestScript(mScene, 1);
@@ -226,19 +226,17 @@ namespace CutsceneEditor {
 		/// Compiles the full editor text each time. There is no cached result.
 		/// </summary>
 		private Compiler.Result CompileCutscene() {
-			Compiler.Result cmpl = mCompiler.Compile(mTxtBoxEditor.Text);
-			return cmpl;
+			return mCompiler.Compile(mTxtBoxEditor.Text);
 		}
 
 		private bool IsCutsceneCompiling() {
-			Compiler.Result cmpl = CompileCutscene();
-			return (!cmpl.HasErrors);
+			return !CompileCutscene().HasErrors;
 		}
 
 		private void mControlMenuStart_Click(object sender, EventArgs e) {
 			// A paused script is resumed as is. Otherwise the text is recompiled, and if the text
 			// has errors the previous script is kept and restarted.
-			if (mScript.IsPaused == false) {
+			if (!mScript.IsPaused) {
 				Compiler.Result cmpl = CompileCutscene();
 				mScript = cmpl.HasErrors ? mScript : Script.CreateScript(mScene, cmpl.Executable);
 			}
@@ -308,7 +306,7 @@ namespace CutsceneEditor {
 
 				Compiler.Result cmpl = CompileCutscene();
 				mTxtBoxIssues.Clear();
-				if (cmpl.HasErrors == true) {
+				if (cmpl.HasErrors) {
 					mTxtBoxIssues.BackColor = Color.MistyRose;
 					mTxtBoxIssues.Lines = cmpl.Errors.ToArray();
 				} else {
@@ -462,13 +460,13 @@ namespace CutsceneEditor {
 						// Centres the rendered grid horizontally on a canvas of the requested
 						// width. The canvas is cropped if it is narrower than the grid.
 						if (outputWidth != renderWidth) {
-							Bitmap scaled = new Bitmap(outputWidth, outputHeight, PixelFormat.Format24bppRgb);
+							Bitmap canvas = new Bitmap(outputWidth, outputHeight, PixelFormat.Format24bppRgb);
 							graph.Dispose();
-							graph = Graphics.FromImage(scaled);
+							graph = Graphics.FromImage(canvas);
 							int hOff = (outputWidth - renderWidth) / 2;
 							graph.DrawImageUnscaled(frame, hOff, 0);
 							frame.Dispose();
-							frame = scaled;
+							frame = canvas;
 						}
 						graph.Dispose();
 						frames.Add(frame);

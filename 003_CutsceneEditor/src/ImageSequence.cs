@@ -52,7 +52,7 @@ namespace CutsceneEditor
         /// </summary>
         public bool AddImageFromFile(String filename)
         {
-            bool fileExists = false;
+            bool isAdded = false;
             if (System.IO.File.Exists(filename))
             {
                 Bitmap image = null;
@@ -67,10 +67,10 @@ namespace CutsceneEditor
                 if (image != null)
                 {
                     mImages.Add(image);
-                    fileExists = true;
+                    isAdded = true;
                 }
             }
-            return fileExists;
+            return isAdded;
         }
     }
 }

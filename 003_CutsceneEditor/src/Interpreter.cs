@@ -11,8 +11,7 @@ namespace CutsceneEditor {
 
 		public static bool ExecuteOp(Routine.ExecutionContext ctx) {
 			ushort framePC = ctx[Routine.Registers.PC];
-			ushort FP = framePC;
-			ushort NP = FP;
+			ushort NP = framePC;
 			OpCode op = (OpCode)ctx.Executable[NP++];
 
 			switch (op) {
@@ -75,13 +74,11 @@ namespace CutsceneEditor {
 			ctx[Routine.Registers.PC] = framePC;
 
 			// RETURN reports false so the caller can tell that no real work was done.
-			bool executed = op != OpCode.RETURN;
-			return executed;
+			return op != OpCode.RETURN;
 		}
 
 		static ushort FetchLiteral(Routine.ExecutionContext ctx, ref ushort pc) {
-			ushort literal;
-			literal = ctx.Executable[pc++];
+			ushort literal = ctx.Executable[pc++];
 			// Variable-length literal. A high bit of 0 gives one byte, 0..127. A top pair of 10
 			// gives two bytes carrying 14 bits, so 0x81 0x02 is 0x102 = 258. A top pair of 11
 			// means the next two bytes hold the full 16-bit value.

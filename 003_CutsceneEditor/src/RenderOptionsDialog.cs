@@ -74,7 +74,7 @@ namespace CutsceneEditor
             // Setting height also resets width, whether or not the change event fires.
             set 
             { 
-                mNbHeight.Value = (Decimal)value;
+                mNbHeight.Value = value;
                 mNbWidth.Value = Math.Min(mNbHeight.Value * 8, mNbWidth.Maximum);
             }
         }
@@ -87,13 +87,13 @@ namespace CutsceneEditor
         public int FramesPerSecond
         {
             get { return (int)mNbFrameRate.Value; }
-            set { mNbFrameRate.Value = (Decimal)value; }
+            set { mNbFrameRate.Value = value; }
         }
 
         public int MaxDurationSec
         {
             get { return (int)mNbMaxDuration.Value; }
-            set { mNbMaxDuration.Value = (Decimal)value; }
+            set { mNbMaxDuration.Value = value; }
         }
 
         private void mBtFilename_Click(object sender, EventArgs e)

@@ -120,8 +120,7 @@ namespace CutsceneEditor
         /// </summary>
         public Routine CreateRoutine(UInt16 address)
         {
-            Routine routine = new Routine(this, address);
-            return routine;
+            return new Routine(this, address);
         }
 
         public void StartRoutine(UInt16 address)
@@ -163,7 +162,7 @@ namespace CutsceneEditor
             int pause = (1000 - runTime) / ClockSpeed;
             // Since pause ≤ 1000/ClockSpeed ≤ ClockSpeed for the default 100, this always resolves
             // to 1000/ClockSpeed, e.g. 10 ms.
-            this.mClock.Interval = (1000.0 / Math.Max(pause, ClockSpeed));
+            this.mClock.Interval = 1000.0 / Math.Max(pause, ClockSpeed);
             // Restarted only while running, so Stop, Pause or the end of the routines leave it off.
             lock (this.mRoutines)
             {
@@ -227,8 +226,7 @@ namespace CutsceneEditor
 
         public static Script CreateScript(Scene scene, Executable executable)
         {
-            Script script = new Script(scene, executable);
-            return script;
+            return new Script(scene, executable);
         }
 
         /// <summary>
@@ -322,9 +320,7 @@ namespace CutsceneEditor
 
                 exe.AddOpCode(OpCode.RETURN);
 
-                Executable executable = exe.CreateExecutable();
-                Script script = new Script(scene, executable);
-                return script;
+                return new Script(scene, exe.CreateExecutable());
             }
 
             else
@@ -369,11 +365,8 @@ namespace CutsceneEditor
 
                 exe.AddOpCode(OpCode.RETURN);
 
-                Executable executable = exe.CreateExecutable();
-                Script script = new Script(scene, executable);
-
-                return script;
+                return new Script(scene, exe.CreateExecutable());
             }
         }
-    };
+    }
 }
