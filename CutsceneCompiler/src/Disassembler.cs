@@ -238,21 +238,21 @@ namespace CutsceneCompiler
 		{
 			string duration = null;
 
-			ushort? frames = DisassembleLiteral(executable, ref offset);
-			if(frames != null)
+			ushort? durationMs = DisassembleLiteral(executable, ref offset);
+			if(durationMs != null)
 			{
 				// Values above 1000 are split, e.g. 2500 becomes "2 500"; 1000 or less is printed
 				// as milliseconds.
-				if(frames > 1000)
+				if(durationMs > 1000)
 				{
-					int seconds = frames.Value / 1000;
-					int milliseconds = frames.Value - (seconds * 1000);
+					int seconds = durationMs.Value / 1000;
+					int milliseconds = durationMs.Value - (seconds * 1000);
 
 					duration = seconds + " " + milliseconds;
 				}
 				else
 				{
-					duration = frames.ToString();
+					duration = durationMs.ToString();
 				}
 			}
 
@@ -280,9 +280,9 @@ namespace CutsceneCompiler
 						return null;
 					}
 
-					int lsb = val & 0x3f;
-					int msb = executable[offset++];
-					val = (ushort)((lsb << 8) + msb);
+					int msb = val & 0x3f;
+					int lsb = executable[offset++];
+					val = (ushort)((msb << 8) + lsb);
 				}
 				else
 				{

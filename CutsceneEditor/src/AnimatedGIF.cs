@@ -27,11 +27,12 @@ namespace CutsceneEditor
         /// <summary>
         /// Each frame's layout is read from its own data: GDI+ on Windows writes a 768-byte
         /// global color table and a graphics control extension, libgdiplus a smaller table and a
-        /// descriptor that carries a local copy of it. An empty list throws on aFrames[0]; a file
-        /// that cannot be created gives false.
+        /// descriptor that carries a local copy of it. Every frame shows for frameDelay hundredths
+        /// of a second. An empty list throws on aFrames[0]; a file that cannot be created gives
+        /// false.
         /// </summary>
         public static bool SaveFromFrames(string filename,
-            List<Bitmap> aFrames, int framesPerSecond)
+            List<Bitmap> aFrames, int frameDelay)
         {
             MemoryStream gifPart = new MemoryStream(); 
             BinaryWriter gifWriter;
@@ -61,14 +62,14 @@ namespace CutsceneEditor
                 gifWriter.Write(kGifAnimation); // write the NETSCAPE strings 
 
                 //loop through the frames 
-                WriteFrameHeader(framesPerSecond, gifWriter, gifData);
+                WriteFrameHeader(frameDelay, gifWriter, gifData);
                 for (int frame = 1; frame < aFrames.Count; frame++) 
                 { 
                     gifPart.SetLength(0); 
                     aFrames[frame].Save(gifPart, ImageFormat.Gif); 
                     gifData = gifPart.ToArray(); 
                 
-                    WriteFrameHeader(framesPerSecond, gifWriter, gifData);
+                    WriteFrameHeader(frameDelay, gifWriter, gifData);
                 } 
 
                 //Trailer
@@ -87,7 +88,7 @@ namespace CutsceneEditor
         /// frame's own palette as a local color table where it has none, then image data without
         /// the trailing byte.
         /// </summary>
-        private static void WriteFrameHeader(int framesPerSecond, BinaryWriter gifWriter, byte[] aGifData)
+        private static void WriteFrameHeader(int frameDelay, BinaryWriter gifWriter, byte[] aGifData)
         {
             // The color table after the 13-byte header has 2^(n+1) entries of 3 bytes, n being
             // the low three bits of byte 10.
@@ -107,7 +108,7 @@ namespace CutsceneEditor
 
             // set gif delay; the delay is a little-endian 16-bit value whose high byte is zero,
             // so only values up to 255 fit.
-            gifWriter.Write(new byte[] { 0x21, 0xF9, 0x04, 0x00, (byte)framesPerSecond, 0x00, 0x00, 0x00 });
+            gifWriter.Write(new byte[] { 0x21, 0xF9, 0x04, 0x00, (byte)frameDelay, 0x00, 0x00, 0x00 });
             if ((aGifData[offset + 9] & 0x80) == 0)
             {
                 // Packed byte: local color table flag, 3 bits color table size 
