@@ -11,60 +11,60 @@ namespace CutsceneEditor {
 
 		public static bool ExecuteOp(Routine.ExecutionContext ctx) {
 			ushort framePC = ctx[Routine.Registers.PC];
-			ushort NP = framePC;
-			OpCode op = (OpCode)ctx.Executable[NP++];
+			ushort nextPC = framePC;
+			OpCode op = (OpCode)ctx.Executable[nextPC++];
 
 			switch (op) {
 				case OpCode.RETURN: {
-					framePC = NP;
+					framePC = nextPC;
 				} break;
 				case OpCode.YIELD: {
 					ctx.SetStatus(Routine.StatusFlags.Yield);
-					framePC = NP;
+					framePC = nextPC;
 				} break;
 				case OpCode.SETPC: {
-					framePC = FetchAddress(ctx, ref NP);
+					framePC = FetchAddress(ctx, ref nextPC);
 				} break;
 				case OpCode.StartRoutine: {
-					StartRoutine(ctx, ref NP);
-					framePC = NP;
+					StartRoutine(ctx, ref nextPC);
+					framePC = nextPC;
 				} break;
 				case OpCode.Wait: {
 					// PC stays on this opcode until the wait ends, so the same instruction runs
 					// again and its operands are fetched again on the next tick.
-					bool endOfWait = Wait(ctx, ref NP);
+					bool endOfWait = Wait(ctx, ref nextPC);
 					if (endOfWait) {
-						framePC = NP;
+						framePC = nextPC;
 					}
 				} break;
 				case OpCode.CreateActor: {
-					CreateActor(ctx, ref NP);
-					framePC = NP;
+					CreateActor(ctx, ref nextPC);
+					framePC = nextPC;
 				} break;
 				case OpCode.MoveActor: {
-					MoveActor(ctx, ref NP);
-					framePC = NP;
+					MoveActor(ctx, ref nextPC);
+					framePC = nextPC;
 				} break;
 				case OpCode.WalkActor: {
-					bool endOfWalk = WalkActor(ctx, ref NP);
+					bool endOfWalk = WalkActor(ctx, ref nextPC);
 					if (endOfWalk) {
-						framePC = NP;
+						framePC = nextPC;
 					}
 				} break;
 				case OpCode.StartAnimActor: {
-					StartAnimActor(ctx, ref NP);
-					framePC = NP;
+					StartAnimActor(ctx, ref nextPC);
+					framePC = nextPC;
 				} break;
 				case OpCode.ShowActorText: {
-					bool endOfText = ShowText(ctx, ref NP, actorText: true);
+					bool endOfText = ShowText(ctx, ref nextPC, actorText: true);
 					if (endOfText) {
-						framePC = NP;
+						framePC = nextPC;
 					}
 				} break;
 				case OpCode.ShowText: {
-					bool endOfText = ShowText(ctx, ref NP, actorText: false);
+					bool endOfText = ShowText(ctx, ref nextPC, actorText: false);
 					if (endOfText) {
-						framePC = NP;
+						framePC = nextPC;
 					}
 				} break;
 				default: {
